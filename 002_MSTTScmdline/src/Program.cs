@@ -44,7 +44,7 @@ namespace MSTTScmdline
                 SpeechSynthesizer speaker = new SpeechSynthesizer();
                 // Only voices for this culture are listed, so index 0 means the first voice of
                 // that language; an unknown culture code throws and lands in the catch.
-                ReadOnlyCollection<InstalledVoice> voices = speaker.GetInstalledVoices(new System.Globalization.CultureInfo(textlngcode));
+                ReadOnlyCollection<InstalledVoice> voices = speaker.GetInstalledVoices(new CultureInfo(textlngcode));
 
                 if (isvoiceIndex)
                 {
