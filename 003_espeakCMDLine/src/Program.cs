@@ -16,7 +16,7 @@ namespace espeakCMDLine
 
             if (args.Length > 3) {
                 espeakArguments = string.Join(" ", args, 0, 3); // join arguments into one string with " " space as spearator
-                var text2read = string.Join(" ", args, 3, args.Length - (3)); // till the end!
+                var text2read = string.Join(" ", args, 3, args.Length - 3); // till the end!
 
                 File.WriteAllText(tempPathToFiles + "\\text2read.txt", text2read); // write text file to be read with temp folder path
             }
