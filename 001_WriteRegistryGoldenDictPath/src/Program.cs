@@ -17,8 +17,8 @@ namespace WriteRegistryGoldenDictPath
 
             // The process name is given without ".exe". If any instance is running, the registry
             // is never written.
-            Process[] n = Process.GetProcessesByName("goldendict");
-            if (n.Length >= 1)
+            Process[] runningGD = Process.GetProcessesByName("goldendict");
+            if (runningGD.Length >= 1)
             {
                 if (File.Exists(dir + @"\goldendict.exe"))
                 {
